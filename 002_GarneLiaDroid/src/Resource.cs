@@ -1,0 +1,18 @@
+#pragma warning disable 1591
+
+namespace GarneLia.Droid
+{
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute ("Xamarin.Android.Build.Tasks", "12.2.0.155")]
+	public partial class Resource
+	{
+		/// <summary>
+		/// Static constructor runs once, before the first use of Resource.
+		/// </summary>
+		static Resource()
+		{
+			// Refreshes resource ids so shared code and libraries see this app's values.
+			global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+		}
+	}
+}
+#pragma warning restore 1591
