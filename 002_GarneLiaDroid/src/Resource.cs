@@ -2,7 +2,6 @@
 
 namespace GarneLia.Droid
 {
-	[global::System.CodeDom.Compiler.GeneratedCodeAttribute ("Xamarin.Android.Build.Tasks", "12.2.0.155")]
 	public partial class Resource
 	{
 		/// <summary>
