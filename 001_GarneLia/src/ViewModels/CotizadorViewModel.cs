@@ -1,4 +1,3 @@
-using Rg.Plugins.Popup.Extensions;
 using SQLite;
 using System;
 using System.Linq;
