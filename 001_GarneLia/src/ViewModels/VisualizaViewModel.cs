@@ -34,6 +34,7 @@ namespace GarneLia.ViewModels
             ls_plan_nombre_Sol = plan_nombre_sol;
             visualizaPDF = vpsf;
             this.Page = Page;
+            GoToPDF = new Command(async () => await descargarPDF());
         }
         
         //metodo de descarga pdf
