@@ -32,6 +32,8 @@ namespace Xamarin.Forms.Platform.Android
 {
     public class FormsAppCompatActivity : Activity
     {
+        static FormsAppCompatActivity running;
+
         /// <summary>
         /// Shows the application's main page, and each page it shows later. Alerts are answered
         /// with their accept button; an action sheet with a line read from standard input, or
@@ -40,6 +42,13 @@ namespace Xamarin.Forms.Platform.Android
         protected void LoadApplication(Application application)
         {
             Application.SetCurrentApplication(application);
+            // A new start replaces the activity shown before, as if that one had been destroyed.
+            if (running != null)
+            {
+                MessagingCenter.Unsubscribe<Page, AlertArguments>(running, Page.AlertSignalName);
+                MessagingCenter.Unsubscribe<Page, ActionSheetArguments>(running, Page.ActionSheetSignalName);
+            }
+            running = this;
             MessagingCenter.Subscribe<Page, AlertArguments>(this, Page.AlertSignalName, (page, alert) =>
             {
                 Console.WriteLine("alert: " + alert.Title + ": " + alert.Message + " [" + (alert.Accept ?? alert.Cancel) + "]");
