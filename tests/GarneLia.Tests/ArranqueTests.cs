@@ -1,5 +1,6 @@
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using GarneLia.Models.SQLite;
 using GarneLia.ViewModels;
 using GarneLia.Views;
@@ -52,12 +53,12 @@ namespace GarneLia.Tests
         }
 
         [Fact]
-        public void LaImagenDeLaPaginaDePaisesSeCargaDelRecurso()
+        public async Task LaImagenDeLaPaginaDePaisesSeCargaDelRecurso()
         {
             Page pagina = dispositivo.Iniciar();
 
             Image imagen = ((ContentPage)pagina).Content.LogicalChildren.OfType<StackLayout>().Single().Children.OfType<Image>().Single();
-            using (Stream contenido = ((StreamImageSource)imagen.Source).Stream(default).GetAwaiter().GetResult())
+            using (Stream contenido = await ((StreamImageSource)imagen.Source).Stream(default))
             {
                 Assert.True(contenido.Length > 0);
             }

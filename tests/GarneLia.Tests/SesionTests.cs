@@ -1,5 +1,6 @@
 using System;
 using System.Threading;
+using System.Threading.Tasks;
 using GarneLia.Models.Web;
 using Xunit;
 
@@ -16,11 +17,11 @@ namespace GarneLia.Tests
         }
 
         [Fact]
-        public void UnaPolizaAlDiaCargaLaSesionDesdeLaApi()
+        public async Task UnaPolizaAlDiaCargaLaSesionDesdeLaApi()
         {
             dispositivo.Iniciar();
 
-            Assert.True(SessionService.Instance.LoadSession("agente-al-dia").GetAwaiter().GetResult());
+            Assert.True(await SessionService.Instance.LoadSession("agente-al-dia"));
             // LoadSession starts a catalog refresh that it does not wait for; let it end before
             // another test reads the database.
             Thread.Sleep(1500);
@@ -34,11 +35,11 @@ namespace GarneLia.Tests
         }
 
         [Fact]
-        public void UnEstadoDeCobroInvalidoVaciaLaSesionYFalla()
+        public async Task UnEstadoDeCobroInvalidoVaciaLaSesionYFalla()
         {
             dispositivo.Iniciar();
 
-            var error = Assert.Throws<WebserviceException>(() => SessionService.Instance.LoadSession("agente-suspendido").GetAwaiter().GetResult());
+            var error = await Assert.ThrowsAsync<WebserviceException>(() => SessionService.Instance.LoadSession("agente-suspendido"));
             Thread.Sleep(1500);
 
             Assert.Equal(LanguageService.Instance.Translate("invalid_status"), error.Message);
@@ -46,11 +47,11 @@ namespace GarneLia.Tests
         }
 
         [Fact]
-        public void SinTokenNoCargaYConUnoDesconocidoLaApiLoRechaza()
+        public async Task SinTokenNoCargaYConUnoDesconocidoLaApiLoRechaza()
         {
-            Assert.False(SessionService.Instance.LoadSession("").GetAwaiter().GetResult());
+            Assert.False(await SessionService.Instance.LoadSession(""));
 
-            var error = Assert.Throws<WebserviceException>(() => SessionService.Instance.LoadSession("desconocido").GetAwaiter().GetResult());
+            var error = await Assert.ThrowsAsync<WebserviceException>(() => SessionService.Instance.LoadSession("desconocido"));
             Assert.Equal(401, error.Code);
         }
     }
