@@ -23,7 +23,7 @@ namespace GarneLia.ViewModels
             {
                 await WebService.instance.ExtraerInformacionAPI();
             }
-            catch (Exception e)
+            catch (Exception)
             {
                 await PageService.DisplayAlert(AppResources._("error"), AppResources._("errorconexion"), AppResources._("aceptar"));
             }
