@@ -27,6 +27,14 @@ namespace GarneLia.Tests
             return Regex.Matches(fila.Groups[3].Value, "<td>(?:<b>)?(.*?)(?:</b>)?</td>").Select(m => m.Groups[1].Value).ToArray();
         }
 
+        /// <summary>
+        /// The text of the quote the app shows now.
+        /// </summary>
+        string Html()
+        {
+            return WebUtility.HtmlDecode(((VisualizaViewModel)Assert.IsType<VisualizaPDF>(dispositivo.Actual).BindingContext).l_html);
+        }
+
         [Fact]
         public void LaCotizacionSumaPrimasYAnexosDelCatalogoPorFrecuencia()
         {
@@ -44,7 +52,7 @@ namespace GarneLia.Tests
 
             dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
 
-            string html = WebUtility.HtmlDecode(Assert.IsType<VisualizaPDF>(dispositivo.Actual).Html);
+            string html = Html();
             Assert.Contains("<th>Opción 1</th><th>Opción 2</th><th>Opción 3</th>", html);
             Assert.Equal(new[] { "1,000.00", "2,500.00", "5,000.00" }, Fila(html, AppResources._("pdfdentroEEUU")));
             // Applicant: female, 35, band "30"; spouse: male, 33, band "30"; dependants D1 and D2.
@@ -90,7 +98,7 @@ namespace GarneLia.Tests
 
             dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
 
-            string html = WebUtility.HtmlDecode(((VisualizaPDF)dispositivo.Actual).Html);
+            string html = Html();
             Assert.Equal(new[] { "1,500.00", "1,200.00" }, Fila(html, AppResources._("pdfsolicitante")));
             Assert.Equal(new[] { "-", "-" }, Fila(html, AppResources._("pdfnumdep3")));
             Assert.Equal(new[] { "360.00", "360.00" }, Fila(html, AppResources._("pdfplussol")));
@@ -127,7 +135,7 @@ namespace GarneLia.Tests
 
             edades.edadDep2 = "5";
             dispositivo.Ejecutar(() => edades.GoToPDF.Execute(null));
-            string html = WebUtility.HtmlDecode(Assert.IsType<VisualizaPDF>(dispositivo.Actual).Html);
+            string html = Html();
             Assert.Equal(Enumerable.Repeat("60.00", 2), Fila(html, AppResources._("travelLightDep1")));
             Assert.Equal(Enumerable.Repeat("45.00", 2), Fila(html, AppResources._("travelLightDep2")));
         }

@@ -29,16 +29,15 @@ namespace GarneLia.Views
         const string estilo = "body{font-family:sans-serif;font-size:12px} table{border-collapse:collapse;width:100%} th,td{border:1px solid #999;padding:4px} td{text-align:right} td.etiqueta{text-align:left}";
 
         SQLiteConnection database;
-        public string Html { get; private set; }
 
         public VisualizaPDF(CotizacionDatos cotizacionDatos, PaisesPlanes paisesPlan)
         {
             InitializeComponent();
             database = DependencyService.Get<IDatabaseConnection>().DbConnection();
-            Html = generarHtml(cotizacionDatos, paisesPlan);
+            string html = generarHtml(cotizacionDatos, paisesPlan);
             descargar.Text = AppResources._("descargarPDFaqui");
-            BindingContext = new VisualizaViewModel(this, Html, estilo, this, paisesPlan.Codigo, LanguageService.Instance.Current, cotizacionDatos.txtDescripcion, cotizacionDatos.nombreSol);
-            webView.Source = new HtmlWebViewSource { Html = "<html><head><style>" + estilo + "</style></head><body>" + Html + "</body></html>" };
+            BindingContext = new VisualizaViewModel(this, html, estilo, this, paisesPlan.Codigo, LanguageService.Instance.Current, cotizacionDatos.txtDescripcion, cotizacionDatos.nombreSol);
+            webView.Source = new HtmlWebViewSource { Html = "<html><head><style>" + estilo + "</style></head><body>" + html + "</body></html>" };
         }
 
         static decimal numero(string texto)
