@@ -76,6 +76,23 @@ namespace GarneLia.Tests
         }
 
         [Fact]
+        public void UnaEdadFueraDelPlanAvisaYNoCotiza()
+        {
+            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute");
+            cotizador.nomSol = "Ana Torres";
+            cotizador.edadSol = "17";
+            cotizador.genSol = "0";
+            dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
+            Assert.Equal(new[] { AppResources._("msjedadsol1") + 18 + AppResources._("msjedadsol2") }, dispositivo.Alertas);
+
+            cotizador.edadSol = "70";
+            cotizador.vidaTer = true;
+            dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
+            Assert.Equal(new[] { AppResources._("msjedadvt1") + 65 + AppResources._("msjedadvt2") }, dispositivo.Alertas);
+            Assert.IsType<CotizaView>(dispositivo.Actual);
+        }
+
+        [Fact]
         public void LaBandaEsLaDeInicioMayorNoSuperiorALaEdadComparadaComoNumero()
         {
             string[] inicios = { "9", "18", "65", "100" };
@@ -105,6 +122,33 @@ namespace GarneLia.Tests
             Assert.DoesNotContain(AppResources._("pdfplusND"), html);
             // 1,500.00 + 600.00 + 540.00 of premiums, 360.00 of cobertura plus, 60.00 of costs.
             Assert.Equal(new[] { "3,060.00", "2,532.00" }, Fila(html, AppResources._("pdftotales")));
+        }
+
+        [Fact]
+        public void LosAnexosQueElPlanCobraSumanSuParametroYLaZonaCeroNoTienePlus()
+        {
+            CotizadorViewModel senior = dispositivo.AbrirCotizacion(484, "Senior");
+            senior.nomSol = "Luis Prado";
+            senior.edadSol = "65";
+            senior.genSol = "0";
+            senior.transOrg = true;
+            dispositivo.Ejecutar(() => senior.GoToPDF.Execute(null));
+            string html = Html();
+            Assert.Equal(Enumerable.Repeat("150.00", 2), Fila(html, AppResources._("pdftranOrg")));
+            // 3,000.00 and 2,400.00 of premiums (band "60"), 150.00 of transplant, 60.00 of costs.
+            Assert.Equal(new[] { "3,210.00", "2,610.00" }, Fila(html, AppResources._("pdftotales")));
+
+            CotizadorViewModel vip = dispositivo.AbrirCotizacion(484, "Absolute VIP Medicina Prepagada");
+            vip.nomSol = "Eva Ruiz";
+            vip.edadSol = "18";
+            vip.genSol = "1";
+            vip.extMat = true;
+            dispositivo.Ejecutar(() => vip.GoToPDF.Execute(null));
+            html = Html();
+            Assert.Equal(Enumerable.Repeat(AppResources._("pdfplusND"), 2), Fila(html, AppResources._("coberturaPlus")));
+            Assert.DoesNotContain(AppResources._("pdfplussol"), html);
+            Assert.Equal(Enumerable.Repeat("480.00", 2), Fila(html, AppResources._("pdfextMat")));
+            Assert.Equal(new[] { "2,190.00", "1,860.00" }, Fila(html, AppResources._("pdftotales")));
         }
 
         [Fact]
