@@ -28,8 +28,14 @@ namespace GarneLia.Tests
         }
 
         /// <summary>
-        /// The text of the quote the app shows now.
+        /// Taps quote on the form, and returns the text of the quote that opens.
         /// </summary>
+        string Cotizar(CotizadorViewModel cotizador)
+        {
+            dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
+            return Html();
+        }
+
         string Html()
         {
             return WebUtility.HtmlDecode(((VisualizaViewModel)Assert.IsType<VisualizaPDF>(dispositivo.Actual).BindingContext).l_html);
@@ -38,10 +44,7 @@ namespace GarneLia.Tests
         [Fact]
         public void LaCotizacionSumaPrimasYAnexosDelCatalogoPorFrecuencia()
         {
-            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute");
-            cotizador.nomSol = "Ana Torres";
-            cotizador.edadSol = "35";
-            cotizador.genSol = "1";
+            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute", "Ana Torres", "35", "1");
             cotizador.edadCon = "33";
             cotizador.genCon = "0";
             cotizador.numDep = "2";
@@ -50,9 +53,7 @@ namespace GarneLia.Tests
             cotizador.solicitante = 1;
             cotizador.travelLightSol = true;
 
-            dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
-
-            string html = Html();
+            string html = Cotizar(cotizador);
             Assert.Contains("<th>Opción 1</th><th>Opción 2</th><th>Opción 3</th>", html);
             Assert.Equal(new[] { "1,000.00", "2,500.00", "5,000.00" }, Fila(html, AppResources._("pdfdentroEEUU")));
             // Applicant: female, 35, band "30"; spouse: male, 33, band "30"; dependants D1 and D2.
@@ -78,10 +79,7 @@ namespace GarneLia.Tests
         [Fact]
         public void UnaEdadFueraDelPlanAvisaYNoCotiza()
         {
-            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute");
-            cotizador.nomSol = "Ana Torres";
-            cotizador.edadSol = "17";
-            cotizador.genSol = "0";
+            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute", "Ana Torres", "17", "0");
             dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
             Assert.Equal(new[] { AppResources._("msjedadsol1") + 18 + AppResources._("msjedadsol2") }, dispositivo.Alertas);
 
@@ -105,17 +103,12 @@ namespace GarneLia.Tests
         [Fact]
         public void SinTarifaLaCeldaMuestraGuionYNoSuma()
         {
-            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute VIP Medicina Prepagada");
-            cotizador.nomSol = "Eva Ruiz";
-            cotizador.edadSol = "18";
-            cotizador.genSol = "0";
+            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute VIP Medicina Prepagada", "Eva Ruiz", "18", "0");
             cotizador.numDep = "3";
             cotizador.zona = 1;
             cotizador.coberPlus = true;
 
-            dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
-
-            string html = Html();
+            string html = Cotizar(cotizador);
             Assert.Equal(new[] { "1,500.00", "1,200.00" }, Fila(html, AppResources._("pdfsolicitante")));
             Assert.Equal(new[] { "-", "-" }, Fila(html, AppResources._("pdfnumdep3")));
             Assert.Equal(new[] { "360.00", "360.00" }, Fila(html, AppResources._("pdfplussol")));
@@ -127,24 +120,16 @@ namespace GarneLia.Tests
         [Fact]
         public void LosAnexosQueElPlanCobraSumanSuParametroYLaZonaCeroNoTienePlus()
         {
-            CotizadorViewModel senior = dispositivo.AbrirCotizacion(484, "Senior");
-            senior.nomSol = "Luis Prado";
-            senior.edadSol = "65";
-            senior.genSol = "0";
+            CotizadorViewModel senior = dispositivo.AbrirCotizacion(484, "Senior", "Luis Prado", "65", "0");
             senior.transOrg = true;
-            dispositivo.Ejecutar(() => senior.GoToPDF.Execute(null));
-            string html = Html();
+            string html = Cotizar(senior);
             Assert.Equal(Enumerable.Repeat("150.00", 2), Fila(html, AppResources._("pdftranOrg")));
             // 3,000.00 and 2,400.00 of premiums (band "60"), 150.00 of transplant, 60.00 of costs.
             Assert.Equal(new[] { "3,210.00", "2,610.00" }, Fila(html, AppResources._("pdftotales")));
 
-            CotizadorViewModel vip = dispositivo.AbrirCotizacion(484, "Absolute VIP Medicina Prepagada");
-            vip.nomSol = "Eva Ruiz";
-            vip.edadSol = "18";
-            vip.genSol = "1";
+            CotizadorViewModel vip = dispositivo.AbrirCotizacion(484, "Absolute VIP Medicina Prepagada", "Eva Ruiz", "18", "1");
             vip.extMat = true;
-            dispositivo.Ejecutar(() => vip.GoToPDF.Execute(null));
-            html = Html();
+            html = Cotizar(vip);
             Assert.Equal(Enumerable.Repeat(AppResources._("pdfplusND"), 2), Fila(html, AppResources._("coberturaPlus")));
             Assert.DoesNotContain(AppResources._("pdfplussol"), html);
             Assert.Equal(Enumerable.Repeat("480.00", 2), Fila(html, AppResources._("pdfextMat")));
@@ -154,10 +139,7 @@ namespace GarneLia.Tests
         [Fact]
         public void LasEdadesDeDependientesSeRevisanAntesDeLaCotizacion()
         {
-            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute Choice");
-            cotizador.nomSol = "Ana Torres";
-            cotizador.edadSol = "40";
-            cotizador.genSol = "1";
+            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(484, "Absolute Choice", "Ana Torres", "40", "1");
             cotizador.numDep = "3";
             cotizador.travelLightDep = true;
             cotizador.selectedTLDep(1);

@@ -73,16 +73,21 @@ namespace GarneLia.Tests
         }
 
         /// <summary>
-        /// Starts the app, picks the country, continues, and taps the plan: the quote form.
+        /// Starts the app, picks the country, continues, taps the plan, and fills in the applicant
+        /// on the quote form.
         /// </summary>
-        public GarneLia.ViewModels.CotizadorViewModel AbrirCotizacion(int isoNum, string plan)
+        public GarneLia.ViewModels.CotizadorViewModel AbrirCotizacion(int isoNum, string plan, string nombre, string edad, string genero)
         {
             var paises = (GarneLia.ViewModels.PaisesViewModel)Iniciar().BindingContext;
             paises.PaisSelected = paises.Paises.Single(p => p.Iso_Num == isoNum);
             Ejecutar(() => paises.GoToContinuar.Execute(null));
             ListView lista = Actual.FindByName<ListView>("lst");
             Ejecutar(() => lista.SelectedItem = ((IEnumerable<GarneLia.Models.SQLite.PaisesPlanes>)lista.ItemsSource).Single(p => p.Codigo == plan));
-            return (GarneLia.ViewModels.CotizadorViewModel)Actual.BindingContext;
+            var cotizador = (GarneLia.ViewModels.CotizadorViewModel)Actual.BindingContext;
+            cotizador.nomSol = nombre;
+            cotizador.edadSol = edad;
+            cotizador.genSol = genero;
+            return cotizador;
         }
 
         public Page Actual { get { return ((NavigationPage)Application.Current.MainPage).CurrentPage; } }

@@ -20,10 +20,7 @@ namespace GarneLia.Tests
 
         VisualizaViewModel Cotizacion()
         {
-            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(218, "Absolute Choice");
-            cotizador.nomSol = "Ana Torres";
-            cotizador.edadSol = "46";
-            cotizador.genSol = "0";
+            CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(218, "Absolute Choice", "Ana Torres", "46", "0");
             dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
             return (VisualizaViewModel)Assert.IsType<VisualizaPDF>(dispositivo.Actual).BindingContext;
         }
