@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Threading.Tasks;
 using iTextSharp.text;
 using iTextSharp.text.html.simpleparser;
 using iTextSharp.text.pdf;
@@ -17,7 +16,7 @@ namespace GarneLia.ViewModels
         /// Writes the quote's HTML as a PDF in the Personal folder, under a name made from the
         /// plan and the applicant, and returns its path.
         /// </summary>
-        public string crearPDF()
+        string crearPDF()
         {
             string ruta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "Cotizacion " + ls_plan + " " + ls_plan_nombre_Sol + ".pdf");
             using (FileStream pdf = new FileStream(ruta, FileMode.Create))
