@@ -44,7 +44,7 @@ namespace GarneLia.Tests
                 Assert.Equal(esperados[i], servicio.Translate("cancel"));
                 Assert.Equal(imagenes[i], servicio.Translate("img_benef"));
             }
-            Assert.Equal("invalid_status", servicio.Translate("invalid_status"));
+            Assert.Equal("sin_traduccion", servicio.Translate("sin_traduccion"));
         }
 
         [Fact]

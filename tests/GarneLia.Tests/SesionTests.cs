@@ -42,7 +42,7 @@ namespace GarneLia.Tests
             var error = await Assert.ThrowsAsync<WebserviceException>(() => SessionService.Instance.LoadSession("agente-suspendido"));
             Thread.Sleep(1500);
 
-            Assert.Equal(LanguageService.Instance.Translate("invalid_status"), error.Message);
+            Assert.Equal("El estado de cobro de la póliza no permite iniciar sesión.", error.Message);
             Assert.Empty(SessionService.Instance.Content);
         }
 
