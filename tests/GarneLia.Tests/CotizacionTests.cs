@@ -38,7 +38,7 @@ namespace GarneLia.Tests
 
         string Html()
         {
-            return WebUtility.HtmlDecode(((VisualizaViewModel)Assert.IsType<VisualizaPDF>(dispositivo.Actual).BindingContext).l_html);
+            return WebUtility.HtmlDecode(dispositivo.CotizacionMostrada.l_html);
         }
 
         [Fact]

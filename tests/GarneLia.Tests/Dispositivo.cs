@@ -92,6 +92,11 @@ namespace GarneLia.Tests
 
         public Page Actual { get { return ((NavigationPage)Application.Current.MainPage).CurrentPage; } }
 
+        /// <summary>
+        /// The view model of the quote the app shows.
+        /// </summary>
+        public GarneLia.ViewModels.VisualizaViewModel CotizacionMostrada { get { return (GarneLia.ViewModels.VisualizaViewModel)Assert.IsType<GarneLia.Views.VisualizaPDF>(Actual).BindingContext; } }
+
         public void Dispose()
         {
             DetenerApi();

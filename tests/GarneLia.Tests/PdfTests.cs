@@ -2,7 +2,6 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using GarneLia.ViewModels;
-using GarneLia.Views;
 using iTextSharp.text.pdf;
 using Xunit;
 
@@ -22,7 +21,7 @@ namespace GarneLia.Tests
         {
             CotizadorViewModel cotizador = dispositivo.AbrirCotizacion(218, "Absolute Choice", "Ana Torres", "46", "0");
             dispositivo.Ejecutar(() => cotizador.GoToPDF.Execute(null));
-            return (VisualizaViewModel)Assert.IsType<VisualizaPDF>(dispositivo.Actual).BindingContext;
+            return dispositivo.CotizacionMostrada;
         }
 
         /// <summary>
