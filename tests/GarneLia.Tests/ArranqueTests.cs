@@ -31,6 +31,7 @@ namespace GarneLia.Tests
             Assert.Equal(161, datos.PlanesTarifas.Count);
             Assert.Equal(4, datos.ImagenPlan.Count);
             Assert.Equal(4, datos.PlanesEstilo.Count);
+            Assert.Equal(datos.GetFilteredCustomers("Italy").Count(), datos.GetFilteredCustomers().Count());
         }
 
         [Fact]

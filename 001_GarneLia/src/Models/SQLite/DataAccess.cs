@@ -555,7 +555,7 @@ namespace GarneLia.Models.SQLite
         {
             lock (collisionLock)
             {
-                return database.Query<Planes>("SELECT * FROM Item WHERE Country = 'Italy'").AsEnumerable();
+                return database.Query<Planes>("SELECT * FROM Planes WHERE Nombre = ?", "Italy").AsEnumerable();
             }
         }
 
