@@ -110,6 +110,7 @@ namespace GarneLia {
 
             if (this.Available.ContainsKey (Language)) {
                 this.Current = Language;
+                value = true;
                 return value;
             } else {
                 this.Current = this.DefaultLanguage;
