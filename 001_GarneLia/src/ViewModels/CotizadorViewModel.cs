@@ -1065,7 +1065,7 @@ namespace GarneLia.ViewModels
                 PageService.DisplayAlert(AppResources._("error"), AppResources._("msjnomsol2carac"), AppResources._("aceptar"));
                 mostrarError = true;
             }
-            else if (edadSol.Equals("0"))
+            else if (int.Parse(edadSol) <= 0)
             {
                 PageService.DisplayAlert(AppResources._("error"), AppResources._("msjedadsol"), AppResources._("aceptar"));
                 mostrarError = true;
