@@ -1177,7 +1177,7 @@ namespace GarneLia.ViewModels
         }
 
         /// <summary>
-        /// Se llama cada vez que se sik cambia el valor de termino.
+        /// Se llama cada vez que se cambia el valor de termino.
         /// Cambia la visualizacion de las opciones que aparecen cuando se muestra la opcion de Termino.
         /// </summary>
         public void cambioTerm()

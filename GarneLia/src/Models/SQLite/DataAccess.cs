@@ -491,7 +491,7 @@ namespace GarneLia.Models.SQLite
         {
             lock (collisionLock)
             {
-                return database.Table<PaisesPlanes>().FirstOrDefault(plus => plus.IsoNum == iso_num);
+                return database.Table<PaisesPlanes>().FirstOrDefault(paisesPlanes => paisesPlanes.IsoNum == iso_num);
             }
         }
 
