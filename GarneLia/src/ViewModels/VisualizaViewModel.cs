@@ -40,18 +40,14 @@ namespace GarneLia.ViewModels
         //metodo de descarga pdf
         public async Task<bool> descargarPDF()
         {
-            bool b = false;
             string action = await PageService.DisplayActionSheet(null, AppResources.cancel, null, AppResources.correo,AppResources.guardar);
-            string[] buttons = { AppResources.correo, AppResources.guardar };
-            string cancel = AppResources.cancel;
             // Dismissing the sheet can give a null or empty result, and that is treated like
             // pressing cancel.
-            if (!(string.IsNullOrEmpty(action) || action == cancel))
+            if (!(string.IsNullOrEmpty(action) || action == AppResources.cancel))
             {
-                // buttons[1] is the save label, so only that choice converts the file and any
-                // other accepted choice sends the e-mail. Keep this index in step with the order
-                // the labels are passed to the action sheet.
-                if (action.Equals(buttons[1]))
+                // Only the save label converts the file; any other accepted choice sends the
+                // e-mail.
+                if (action.Equals(AppResources.guardar))
                 {
                     convertirArchivo();
                 }
@@ -62,7 +58,7 @@ namespace GarneLia.ViewModels
 
                 }
             }
-            return b;
+            return false;
         }
 
         /// <summary>
