@@ -1036,12 +1036,11 @@ namespace GarneLia.ViewModels
             // "0" instead of empty text.
             if (edadSol.Equals("")) { edadSol = "0"; }
             if (edadCon.Equals("")) { edadCon = "0"; }
-            if (numeroDepTL.Equals("")) { numeroDepTL = 0; }
             // Non-numeric or out-of-range text makes int.Parse throw, and the flag records it. The
             // flags are tested before every branch below that calls int.Parse, so those calls
             // never see unparseable text. Any new parsing check must stay below them.
-            try { int.Parse(edadSol); } catch (Exception e) { excepcionSol = true; }
-            try { int.Parse(edadCon); } catch (Exception e) { excepcionCon = true; }
+            try { int.Parse(edadSol); } catch (Exception) { excepcionSol = true; }
+            try { int.Parse(edadCon); } catch (Exception) { excepcionCon = true; }
             // Only the first failing check in this chain shows an alert. A bad age is therefore
             // reported before a short name, and the spouse checks run only once the applicant data
             // passes.
@@ -1487,7 +1486,7 @@ namespace GarneLia.ViewModels
                         }
                     }
                 }
-            }catch (Exception e)
+            }catch (Exception)
             { }
         }
 
@@ -1639,7 +1638,7 @@ namespace GarneLia.ViewModels
                     }
                 }
             }
-            catch (Exception e)
+            catch (Exception)
             { }
         }
 
